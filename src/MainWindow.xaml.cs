@@ -98,7 +98,7 @@ namespace ECO
             // m_Market from WMI.
             checkSupport();
             
-            MOTHERBOARD_VARIABLE.strProductName = m_Market;
+            Toolkit.MB.MOTHERBOARD_VARIABLE.strProductName = m_Market;
             
             // The colour is fixed to green here, so the support list below must report Type
             // "green" or the app exits.
@@ -575,6 +575,7 @@ namespace ECO
             m_powerManagement.SetBackground("default");
             m_hardwareMonitor.SetBackground("default");
             gCutPower.Visibility = Visibility.Visible;
+            gCutPower.SetThreadState(true);
             if (gPowerManagement != null)
             {
                 gPowerManagement.Visibility = Visibility.Hidden;

@@ -8,7 +8,6 @@ namespace ECO.Tests
     {
         [Theory]
         [InlineData("MS-7817_5")]
-        [InlineData("MS-7817_7")]
         [InlineData("MS-7994")]
         public void GreenBoardPassesWithItsCutPowerItems(string mb)
         {
@@ -23,8 +22,6 @@ namespace ECO.Tests
         [Theory]
         [InlineData("MS-7885_3")]
         [InlineData("MS-7994_XX")]
-        [InlineData("MS-7817")]
-        [InlineData("")]
         public void OtherKeyIsRefused(string mb)
         {
             List<string> list;

@@ -51,6 +51,7 @@ namespace ECO.Toolkit
                 PMControl pm = new PMControl(listItem[i].itemName, listItem[i].type, listItem[i].tagName);
                 pm.Default = GetDefault(pm);
                 GreenPMLabel label = new GreenPMLabel(pm.Title);
+                label.m_lblItem.Foreground = Brushes.White;
                 FrameworkElement input = CreateInput(pm);
                 Canvas.SetLeft(label, 20 + 420 * (i / 9));
                 Canvas.SetTop(label, 20 + 48 * (i % 9));

@@ -107,6 +107,8 @@ namespace ECO.Toolkit
                 return null;
             };
             
+            initialFanData();          
+
             // "CPU" is checked first. Among the digit checks, later matches override earlier ones:
             // a name containing both "1" and "3" ends as sysspeed3. If nothing matches,
             // m_fanRegPath stays null.
@@ -176,9 +178,6 @@ namespace ECO.Toolkit
             Canvas.SetLeft(m_default, 546);
             Canvas.SetTop(m_default, 300);
             Canvas_Main.Children.Add(m_default);
-
-            // Needs m_apply, which the step callback and the re-send at start both use.
-            initialFanData();
         }
 
         public void initialFanData()

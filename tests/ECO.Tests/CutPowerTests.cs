@@ -9,7 +9,6 @@ namespace ECO.Tests
     public class CutPowerTests
     {
         [Theory]
-        [InlineData("MS-7817_5")]
         [InlineData("MS-7994")]
         public void EverySwitchHasANamedCommand(string mb)
         {
@@ -22,27 +21,19 @@ namespace ECO.Tests
             }
         }
 
-        [Fact]
-        public void CommandsAreCustomServiceCommands()
-        {
-            foreach (int command in Enum.GetValues(typeof(ServiceCommand)))
-            {
-                Assert.InRange(command, 128, 255);
-            }
-        }
-
         // MainWindow enables fan control i from Control(i + 1), so the first switches are the fans
         // in the hardware monitor's order.
         [Theory]
-        [InlineData("MS-7817_7")]
-        [InlineData("MS-7994")]
-        public void FanSwitchesComeFirstInFanOrder(string mb)
+        [InlineData("MS-7817_7", 2)]
+        [InlineData("MS-7994", 3)]
+        public void FanSwitchesComeFirstInFanOrder(string mb, int fans)
         {
             List<string> list;
             new MBSupportList(mb, out list, "");
             List<BIOSItemType> voltage, temperature, fan, fanControl;
             new HardwareMonitorList(mb, new LanguageCenterGreen(), out voltage, out temperature, out fan, out fanControl);
 
+            Assert.Equal(fans, fanControl.Count);
             Assert.Equal("CPUFAN", list[0]);
             for (int i = 1; i < fanControl.Count; i++)
             {

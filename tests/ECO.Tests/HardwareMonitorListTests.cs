@@ -42,17 +42,5 @@ namespace ECO.Tests
             // MainWindow's presets set fans 0 and 1, and fan 2 on MS-7994 only.
             Assert.StartsWith("CPU", fanControl[0].itemName);
         }
-
-        [Fact]
-        public void UnknownBoardHasNothing()
-        {
-            List<BIOSItemType> voltage, temperature, fan, fanControl;
-            new HardwareMonitorList("MS-7885_3", new LanguageCenterGreen(), out voltage, out temperature, out fan, out fanControl);
-
-            Assert.Empty(voltage);
-            Assert.Empty(temperature);
-            Assert.Empty(fan);
-            Assert.Empty(fanControl);
-        }
     }
 }

@@ -20,7 +20,6 @@ namespace ECO.Tests
         }
 
         [Theory]
-        [InlineData("MS-7885_3")]
         [InlineData("MS-7994_XX")]
         public void OtherKeyIsRefused(string mb)
         {

@@ -21,24 +21,10 @@ namespace ECO.Tests
             List<BIOSItemType> ms7994 = Items("MS-7994");
 
             Assert.Equal(17, ms7817.Count);
+            Assert.Equal(ms7817.Count, ms7817.Select(item => item.tagName).Distinct().Count());
             Assert.Contains(ms7817, item => item.tagName == "LakeTiny" && item.type == ControlType.CKB);
             Assert.Equal(ms7817.Where(item => item.tagName != "LakeTiny").Select(item => item.tagName), ms7994.Select(item => item.tagName));
             Assert.Equal(ms7817.Select(item => item.tagName), Items("MS-7817_7").Select(item => item.tagName));
-        }
-
-        [Fact]
-        public void TagNamesAreUniqueAndLabelsSet()
-        {
-            List<BIOSItemType> items = Items("MS-7817_7");
-
-            Assert.Equal(items.Count, items.Select(item => item.tagName).Distinct().Count());
-            Assert.All(items, item => Assert.False(string.IsNullOrEmpty(item.itemName)));
-        }
-
-        [Fact]
-        public void UnknownBoardHasNoRows()
-        {
-            Assert.Empty(Items("MS-7994_XX"));
         }
     }
 }

@@ -42,11 +42,11 @@ namespace ECO
                 byte[] buffer = new byte[255];
 
                 // One Read takes at most 255 bytes; any longer message is cut.
-                pipeServer.Read(buffer, 0, 255);
+                int count = pipeServer.Read(buffer, 0, 255);
 
-                // The whole buffer is decoded as UTF-16, so at most 127 characters arrive intact
-                // and the rest of the string is filler from unused bytes.
-                string handle = Encoding.Unicode.GetString(buffer, 0, buffer.Length);
+                // Only the bytes read are decoded as UTF-16, so at most 127 characters arrive
+                // intact.
+                string handle = Encoding.Unicode.GetString(buffer, 0, count);
                 PipeMessage(handle);
 
                 // The limit is one instance, so this server must be closed before a new one with
@@ -61,7 +61,11 @@ namespace ECO
                
             }
             catch
-            {         
+            {
+                // A failed read or message handler still ends this connection, and the next
+                // client gets a new server.
+                ((NamedPipeServerStream)iar.AsyncState).Close();
+                Listen(_pipeName);
             }
         }
     }

@@ -78,8 +78,8 @@ namespace ECO
             { key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\PELRAVEL\\ECO Center"); }
             else
 		     { key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\PELRAVEL\\ECO Center"); }
-            // Stays empty only when reading fails. Any non-empty value decides the language
-            // directly, even one that matches no case and so ends in English.
+            // Null or empty when there is no Langs value or reading fails. Any non-empty value
+            // decides the language directly, even one that matches no case and so ends in English.
             String langText;
 
             // OpenSubKey returns null when the key is missing, so GetValue throws here. The catch
@@ -93,9 +93,13 @@ namespace ECO
             {
                 langText = "";
             }
+            if (key != null)
+            {
+                key.Close();
+            }
 
-            // Only the empty string triggers the system-language fallback.
-            if (langText == "")
+            // A missing or empty value triggers the system-language fallback.
+            if (string.IsNullOrEmpty(langText))
             {
                 // "X2" gives uppercase hex with at least two digits and no padding to four: 0x0412
                 // becomes "412" and 0x0C0A becomes "C0A". A stored Langs value must use this same

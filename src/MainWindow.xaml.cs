@@ -380,14 +380,13 @@ namespace ECO
             if (m_MBColor == "green")
             {
                 notifyIcon.Text = "PELRAVEL ECO Center Pro";
-                // The icon file is opened by relative path, so it must be found from the current
-                // working directory.
-                notifyIcon.Icon = new System.Drawing.Icon("ECO Center Pro.ico");
+                // The icon file sits beside the exe, whatever the working directory is.
+                notifyIcon.Icon = new System.Drawing.Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ECO Center Pro.ico"));
             }
             else
             {
                 notifyIcon.Text = "PELRAVEL ECO Center";
-                notifyIcon.Icon = new System.Drawing.Icon("ECO Center.ico");
+                notifyIcon.Icon = new System.Drawing.Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ECO Center.ico"));
             }
                
             notifyIcon.Visible = true;

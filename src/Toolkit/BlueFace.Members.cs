@@ -351,8 +351,7 @@ namespace ECO.Toolkit
         {
             for (int i = 0; i < m_listButton.Count; i++)
             {
-                bool present = inip.getKeyValue("GPIO_STATUS", "Control" + (i + 1).ToString(), "0") == "1";
-                m_listButton[i].Foreground = present ? Brushes.Red : Brushes.White;
+                m_listButton[i].Foreground = DeviceOnCheck(i) ? Brushes.Red : Brushes.White;
             }
         }
 

@@ -105,16 +105,9 @@ namespace ECO.Toolkit
 
         private void m_apply_Click(object sender, RoutedEventArgs e)
         {
-            // Sends the firmware settings, asks about a restart if one is needed, then sends one
+            // Asks about a restart if one is needed, then sends the firmware settings and one
             // message per switch whose state differs from the stored CTRL_STATUS value.
             bool isReboot = false;
-            // The board-specific firmware command goes out before the restart prompt, so it is
-            // sent whatever the user answers there.
-            if (SetBIOSCheck() == true)
-            {
-                cli.Execute(ServiceCommand.WM_SET_BIOS);
-            }
-
             if (RestartCheck() == true)
             {
                 if (System.Windows.MessageBox.Show(restartMsg, "", System.Windows.MessageBoxButton.YesNo) == MessageBoxResult.Yes)
@@ -123,11 +116,16 @@ namespace ECO.Toolkit
                 }
                 else
                 {
-                    // Declining returns here. The firmware command above has already been sent,
-                    // but no device message goes out, Apply stays enabled, and the toggles keep
-                    // their pending state.
+                    // Declining returns here. Neither the firmware command nor any device message
+                    // goes out, Apply stays enabled, and the toggles keep their pending state.
                     return;
                 }
+            }
+
+            // The board-specific firmware command goes out only once the apply goes ahead.
+            if (SetBIOSCheck() == true)
+            {
+                cli.Execute(ServiceCommand.WM_SET_BIOS);
             }
 
             for (int i = 0; i < m_listchecked.Count; i++)
@@ -182,10 +180,9 @@ namespace ECO.Toolkit
             // Takes the 0-based list index. True means a device is detected on that switch, and
             // callers then refuse to toggle it.
             bool isOn = false;
-            // Detection compares the button's current Foreground by reference with the shared
-            // Brushes.Red instance. A separately built red brush would not match, and every
-            // handler that assigns Foreground changes what this returns.
-            if (m_listButton[index].Foreground == Brushes.Red)
+            // Detection reads the state the service reports ([GPIO_STATUS] Control index + 1), not
+            // the button's Foreground, which the hover handlers overwrite.
+            if (inip.getKeyValue("GPIO_STATUS", "Control" + (index + 1).ToString(), "0") == "1")
             {
                 isOn = true;
             }
@@ -236,7 +233,8 @@ namespace ECO.Toolkit
             if (m_listchecked[0])
             {
                 m_listButton[0].Background = new ImageBrush(tbxCheckEnter);
-                // Assigning Foreground here replaces whatever brush DeviceOnCheck inspects.
+                // Assigning Foreground here hides the red mark until the next status poll;
+                // DeviceOnCheck does not read it.
                 m_listButton[0].Foreground = m_OverDown;
             }
             else

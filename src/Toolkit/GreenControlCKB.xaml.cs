@@ -29,6 +29,7 @@ namespace ECO.Toolkit
         public int m_index;
         private MB.Mainboard m_ucMB;
         private ImageSource tbxUncheckLeave, tbxUncheckEnter, tbxCheckLeave, tbxCheckEnter;
+        private Brush m_color;
         private string cutPowerMsg = "The device connected will not be able to work after the power is cut off, \ndo you want to cut off the power now?\nCutting off the power with device still connected under ECO Center Pro will affect the system shutdown speed.";
 
         public GreenControlCKB(string text,int fontSize,Brush color,int index,MB.Mainboard ucMB,bool need=true)
@@ -46,6 +47,7 @@ namespace ECO.Toolkit
             m_control.FontFamily = new FontFamily("Arial");
             m_control.FontSize = fontSize;
             m_control.Foreground = color;
+            m_color = color;
 
             this.m_control.IsEnabledChanged += new DependencyPropertyChangedEventHandler(m_control_IsEnabledChanged);
 
@@ -133,10 +135,11 @@ namespace ECO.Toolkit
         private void m_control_IsEnabledChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             // Only the text colour changes here; the checkbox image stays the same in both states.
+            // Enabling restores the colour given to the constructor.
             IsEnable = m_control.IsEnabled;
             if (m_control.IsEnabled)
             {
-                m_control.Foreground = Brushes.White;
+                m_control.Foreground = m_color;
             }
             else
             {

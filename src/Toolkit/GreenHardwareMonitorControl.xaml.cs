@@ -183,6 +183,9 @@ namespace ECO.Toolkit
         private void m_autoFan_Click(object sender, RoutedEventArgs e)
         {
             this.ModeSelectChange("none");
+            // Set before a new thread starts, so its first loop check does not find it false and
+            // end without ever closing the dialog.
+            bAutoFan = true;
             // A new calibration thread starts only when none is running; a repeated click still
             // opens another dialog.
             if (Thread_AutoFan == null || !Thread_AutoFan.IsAlive)
@@ -198,7 +201,6 @@ namespace ECO.Toolkit
                 Thread_AutoFan.Start();
             }
             m_autoFan.IsEnabled = false;
-            bAutoFan = true;
             formAutoFan = new AutoFan();
             // Blocks until EndTimeDlg closes the dialog.
             formAutoFan.ShowDialog();

@@ -143,29 +143,40 @@ namespace ECO.Toolkit
             string voltage;
             RegistryKey reg = Registry.LocalMachine.OpenSubKey(regPath);
 
-            for (int i = 0; i < m_vlist.Count; i++)
+            // Until the service has written its readings (no key, or a temperature that is not a
+            // number yet), a tick stops there and the next one reads again.
+            try
             {
-                t1 = this.FindName(m_vlist[i].tagName) as TextBlock;
-                voltage = (string)reg.GetValue(m_vlist[i].tagName);
-                t1.Text = voltage;
-                t1.Text = t1.Text + "V";
+                for (int i = 0; i < m_vlist.Count; i++)
+                {
+                    t1 = this.FindName(m_vlist[i].tagName) as TextBlock;
+                    voltage = (string)reg.GetValue(m_vlist[i].tagName);
+                    t1.Text = voltage;
+                    t1.Text = t1.Text + "V";
+                }
+                for (int i = 0; i < m_tlist.Count; i++)
+                {
+                    t1 = this.FindName(m_tlist[i].tagName) as TextBlock;
+                    voltage = (string)reg.GetValue(m_tlist[i].tagName);
+                    t1.Text = voltage + "℃" + "/";
+                    // Integer arithmetic truncates: 21 gives 189 / 5 = 37, plus 32 = 69 °F. A missing
+                    // value converts to 0 and shows 32 °F.
+                    voltage = (Convert.ToInt32(voltage) * 9 / 5 + 32).ToString();
+                    t1.Text = t1.Text + voltage + "℉";
+                }
+                for (int i = 0; i < m_rlist.Count; i++)
+                {
+                    t1 = this.FindName(m_rlist[i].tagName) as TextBlock;
+                    voltage = (string)reg.GetValue(m_rlist[i].tagName);
+                    t1.Text = voltage;
+                    t1.Text += m_langCenterG.RPM;
+                }
             }
-            for (int i = 0; i < m_tlist.Count; i++)
+            catch { }
+            finally
             {
-                t1 = this.FindName(m_tlist[i].tagName) as TextBlock;
-                voltage = (string)reg.GetValue(m_tlist[i].tagName);
-                t1.Text = voltage + "℃" + "/";
-                // Integer arithmetic truncates: 21 gives 189 / 5 = 37, plus 32 = 69 °F. A missing
-                // value converts to 0 and shows 32 °F.
-                voltage = (Convert.ToInt32(voltage) * 9 / 5 + 32).ToString();
-                t1.Text = t1.Text + voltage + "℉";
-            }
-            for (int i = 0; i < m_rlist.Count; i++)
-            {
-                t1 = this.FindName(m_rlist[i].tagName) as TextBlock;
-                voltage = (string)reg.GetValue(m_rlist[i].tagName);
-                t1.Text = voltage;
-                t1.Text += m_langCenterG.RPM;
+                if (reg != null)
+                    reg.Close();
             }
         }
     }

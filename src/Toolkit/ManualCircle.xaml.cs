@@ -328,7 +328,8 @@ namespace ECO.Toolkit
         private void UserControl_MouseLeave(object sender, MouseEventArgs e)
         {
             Point mousePosition = e.GetPosition(this);
-            var closest = allowedWheelMarkerPositions.OrderBy(p => GetDistance(mousePosition, p)).Last();
+            // Style 2 builds no path list, so there is nothing to sort.
+            var closest = allowedWheelMarkerPositions?.OrderBy(p => GetDistance(mousePosition, p)).Last();
             
             // The control does not capture the mouse, so a drag that leaves it gets no button-up
             // here. The drag is finished by snapping the last dragged index (iCurrentValue), not
@@ -340,10 +341,10 @@ namespace ECO.Toolkit
                     case 1:
                         double xd = iCurrentValue;
                         // The thresholds use integer division. With 111 points Count / 6 is 18, so
-                        // indices below 18 snap to 100%, 19 to 53 snap to 75%, 55 to 89 snap to
+                        // indices up to 18 snap to 100%, 19 to 54 snap to 75%, 55 to 90 snap to
                         // 50% and those above 90 snap to 25%. Each band surrounds its own stage
-                        // point.
-                        if (xd < allowedWheelMarkerPositions.Count / 6)
+                        // point, and a threshold index joins the stage nearer to it.
+                        if (xd <= allowedWheelMarkerPositions.Count / 6)
                         {
                             
                             iStage = 0;
@@ -351,14 +352,14 @@ namespace ECO.Toolkit
                             labelTemp.Content = "100%";
                             UpdateUIRepresentation("100%");
                         }
-                        else if (xd > allowedWheelMarkerPositions.Count / 6 & xd < allowedWheelMarkerPositions.Count / 6 * 3)
+                        else if (xd > allowedWheelMarkerPositions.Count / 6 & xd <= allowedWheelMarkerPositions.Count / 6 * 3)
                         {
                             iStage = 1;
                             SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[1]]);
                             labelTemp.Content = "75%";
                             UpdateUIRepresentation("75%");
                         }
-                        else if (xd > allowedWheelMarkerPositions.Count / 6 * 3 & xd < allowedWheelMarkerPositions.Count / 6 * 5)
+                        else if (xd > allowedWheelMarkerPositions.Count / 6 * 3 & xd <= allowedWheelMarkerPositions.Count / 6 * 5)
                         {
                             iStage = 2;
                             SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[2]]);
@@ -375,8 +376,9 @@ namespace ECO.Toolkit
                         break;
                     case 3:
                         double x = iCurrentValue;
-                        // With 121 points Count / 4 is 30, so indices below 30 snap to 100%, 31 to
-                        // 89 snap to 75% and those above 90 snap to 50%.
+                        // With 121 points Count / 4 is 30, so indices below 30 snap to 100%, 30 to
+                        // 89 snap to 75% and those from 90 snap to 50%; a threshold index joins the
+                        // stage nearer to it.
                         if (x < allowedWheelMarkerPositions.Count / 4)
                         {
                             iStage = 0;
@@ -384,14 +386,14 @@ namespace ECO.Toolkit
                             labelTemp.Content = "100%";
                             UpdateUIRepresentation("100%");
                         }
-                        else if (x > allowedWheelMarkerPositions.Count / 4 & x < allowedWheelMarkerPositions.Count / 4 * 3)
+                        else if (x >= allowedWheelMarkerPositions.Count / 4 & x < allowedWheelMarkerPositions.Count / 4 * 3)
                         {
                             iStage = 1;
                             SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[1]]);
                             labelTemp.Content = "75%";
                             UpdateUIRepresentation("75%");
                         }
-                        else if (x > allowedWheelMarkerPositions.Count / 4 * 3)
+                        else if (x >= allowedWheelMarkerPositions.Count / 4 * 3)
                         {
                             iStage = 2;
                             SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[2]]);
@@ -416,7 +418,8 @@ namespace ECO.Toolkit
             switch (iStyle)
             {
                 case 1:
-                    if (x < allowedWheelMarkerPositions.Count / 6)
+                    // Same bands as MouseLeave: a threshold index joins the stage nearer to it.
+                    if (x <= allowedWheelMarkerPositions.Count / 6)
                     {
                         iStage = 0;
                         SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[0]]);
@@ -424,7 +427,7 @@ namespace ECO.Toolkit
                         UpdateUIRepresentation("100%");
                         bFanMove = true;
                     }
-                    else if (x > allowedWheelMarkerPositions.Count / 6 & x < allowedWheelMarkerPositions.Count / 6 * 3)
+                    else if (x > allowedWheelMarkerPositions.Count / 6 & x <= allowedWheelMarkerPositions.Count / 6 * 3)
                     {
                         
                         iStage = 1;
@@ -433,7 +436,7 @@ namespace ECO.Toolkit
                         UpdateUIRepresentation("75%");
                         bFanMove = true;
                     }
-                    else if (x > allowedWheelMarkerPositions.Count / 6 * 3 & x < allowedWheelMarkerPositions.Count / 6 * 5)
+                    else if (x > allowedWheelMarkerPositions.Count / 6 * 3 & x <= allowedWheelMarkerPositions.Count / 6 * 5)
                     {
                         iStage = 2;
                         SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[2]]);
@@ -463,7 +466,7 @@ namespace ECO.Toolkit
                         UpdateUIRepresentation("100%");
                         bSysFanMove = true;
                     }
-                    else if (x > xx & x < xx * 3)
+                    else if (x >= xx & x < xx * 3)
                     {
                         iStage = 1;
                         SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[1]]);
@@ -471,7 +474,7 @@ namespace ECO.Toolkit
                         UpdateUIRepresentation("75%");
                         bSysFanMove = true;
                     }
-                    else if (x > xx * 3)
+                    else if (x >= xx * 3)
                     {
                         iStage = 2;
                         SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[2]]);

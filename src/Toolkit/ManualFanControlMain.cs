@@ -210,9 +210,11 @@ namespace ECO.Toolkit
                     m_manual.SetValue( 100 );
                 }
                 
-                // A positive saved value is re-sent to the service at startup. Zero or a negative
-                // value only shows the 25 step.
-                if ( percent > 0 )
+                // A positive saved value is re-sent to the service on a later reload. Called from
+                // the constructor, before Apply exists, it only shows the saved step, so nothing
+                // is saved or sent at start and the saved mode stands. Zero or a negative value
+                // only shows the 25 step.
+                if ( percent > 0 && m_apply != null )
                 {
                     m_apply_Click(null, null);                     
                 }
@@ -344,8 +346,9 @@ namespace ECO.Toolkit
             RegistryKey reg;
             reg = Registry.LocalMachine.OpenSubKey(regPath);
             // The service is expected to store the speed as a string value under the name chosen
-            // in the constructor.
-            string rpm = (string)reg.GetValue(m_fanRegPath);
+            // in the constructor. Until it has written the key, no speed is shown.
+            string rpm = (string)reg?.GetValue(m_fanRegPath);
+            reg?.Close();
             m_value.Text = rpm + @" (" + m_motherboard_variable.langCenterG.RPM + ")";
         }
         

@@ -528,10 +528,10 @@ namespace ECO.Toolkit
                 //Line Drawing, for Right Out. MAXDEGREE_LINE
                 link_pPath5 = null;
                 point5 = new Point(BG1.Width, Canvas.GetTop(DragCanvas) + (iBallWidth / 2));
-                // In two-point mode this start is ellipse4's top-left corner in BG1 coordinates.
-                // It moves to the ball's centre on the first drag or SetPositionForMaxValue call.
-                point4 = new Point(Canvas.GetLeft(ellipse4) + Canvas.GetLeft(DragCanvas),
-                    Canvas.GetTop(ellipse4) + Canvas.GetTop(DragCanvas));
+                // In two-point mode this start is ellipse4's centre in BG1 coordinates, as in
+                // four-point mode.
+                point4 = new Point(Canvas.GetLeft(ellipse4) + Canvas.GetLeft(DragCanvas) + (iBallWidth / 2),
+                    Canvas.GetTop(ellipse4) + Canvas.GetTop(DragCanvas) + (iBallWidth / 2));
                 link_pPath5 = new LineGeometry(point4, point5);
                 pPath5 = new Path();
                 pPath5.Stroke = new SolidColorBrush(LineColor);
@@ -1204,10 +1204,10 @@ namespace ECO.Toolkit
         public int GetCurrentMinDegree()
         {
             int min_degree = 0;
-            // The degree is always read on the CPU scale of 7.8 px per °C, whatever tag the panel
-            // has. The cast truncates the whole sum. Example: left 100 gives 100 / 7.8 + 40 =
-            // 52.82, returned as 52.
-            min_degree = (int)(Canvas.GetLeft(ellipse1) / 7.8 + 40);
+            // The degree is read on the scale of the panel's tag, as the SetPosition methods place
+            // it: 4.8 px per °C for "SYS", else 7.8. The cast truncates the whole sum. Example:
+            // left 100 on the CPU scale gives 100 / 7.8 + 40 = 52.82, returned as 52.
+            min_degree = (int)(Canvas.GetLeft(ellipse1) / (sTag == "SYS" ? 4.8 : 7.8) + 40);
 
             return min_degree;
 
@@ -1216,7 +1216,7 @@ namespace ECO.Toolkit
         public int GetCurrentMin_2Degree()
         {
             int min_degree = 0;
-            min_degree = (int)(Canvas.GetLeft(ellipse2) / 7.8 + 40);
+            min_degree = (int)(Canvas.GetLeft(ellipse2) / (sTag == "SYS" ? 4.8 : 7.8) + 40);
 
             return min_degree;
 
@@ -1264,7 +1264,7 @@ namespace ECO.Toolkit
         public int GetCurrentMaxDegree()
         {
             int max_degree = 0;
-            max_degree = (int)(Canvas.GetLeft(ellipse4) / 7.8 + 40);
+            max_degree = (int)(Canvas.GetLeft(ellipse4) / (sTag == "SYS" ? 4.8 : 7.8) + 40);
 
             return max_degree;
 
@@ -1273,7 +1273,7 @@ namespace ECO.Toolkit
         public int GetCurrentMax_2Degree()
         {
             int max_degree = 0;
-            max_degree = (int)(Canvas.GetLeft(ellipse3) / 7.8 + 40);
+            max_degree = (int)(Canvas.GetLeft(ellipse3) / (sTag == "SYS" ? 4.8 : 7.8) + 40);
 
             return max_degree;
 
@@ -1416,12 +1416,12 @@ namespace ECO.Toolkit
             // Builds text like "57%  52°C/125.6°F". The Fahrenheit part uses double.ToString, so
             // its decimal separator follows the current culture.
             String str = iPercenage + "%  " + ((int)iTemp).ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
-            // CPU and SYS texts are both written for every point. ShowValueTip picks one of them
-            // by sTag.
+            // CPU and SYS texts are both written for every point, each on its own scale.
+            // ShowValueTip picks one of them by sTag.
             SetValue(MoveCPUPointMinPropertyKey, str);
 
 
-            iTemp = (int)(Canvas.GetLeft(ellipse1) / 7.8 + 40);
+            iTemp = (int)(Canvas.GetLeft(ellipse1) / 4.8 + 40);
             fTemp = (iTemp) * 9.0 / 5.0 + 32;
 
             iPercenage = 100 - (int)(Canvas.GetTop(ellipse1) / 3.2);
@@ -1441,7 +1441,7 @@ namespace ECO.Toolkit
             SetValue(MoveCPUPointMin_2PropertyKey, str);
 
 
-            iTemp = (int)(Canvas.GetLeft(ellipse2) / 7.8 + 40);
+            iTemp = (int)(Canvas.GetLeft(ellipse2) / 4.8 + 40);
             fTemp = (iTemp) * 9.0 / 5.0 + 32;
 
             iPercenage = 100 - (int)(Canvas.GetTop(ellipse2) / 3.2);
@@ -1459,7 +1459,7 @@ namespace ECO.Toolkit
             SetValue(MoveCPUPointMax_2PropertyKey, str);
 
 
-            iTemp = (int)(Canvas.GetLeft(ellipse3) / 7.8 + 40);
+            iTemp = (int)(Canvas.GetLeft(ellipse3) / 4.8 + 40);
             iPercenage = 100 - (int)(Canvas.GetTop(ellipse3) / 3.2);
 
             fTemp = (iTemp) * 9.0 / 5.0 + 32;
@@ -1477,7 +1477,7 @@ namespace ECO.Toolkit
             SetValue(MoveCPUPointMaxPropertyKey, str);
 
 
-            iTemp = (int)(Canvas.GetLeft(ellipse4) / 7.8 + 40);
+            iTemp = (int)(Canvas.GetLeft(ellipse4) / 4.8 + 40);
             iPercenage = 100 - (int)(Canvas.GetTop(ellipse4) / 3.2);
 
             fTemp = (iTemp) * 9.0 / 5.0 + 32;

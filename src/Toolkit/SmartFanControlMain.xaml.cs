@@ -331,38 +331,49 @@ namespace ECO.Toolkit
             RegistryKey sharewarehkey = Registry.LocalMachine.OpenSubKey(regPath);
             string s;
 
-            string aaa = (string)sharewarehkey.GetValue(m_fanRegPath);
-            s = (string)sharewarehkey.GetValue(m_speed);
-            // A fan reading of "0" overrides the speed value, so the point is plotted as stopped.
-            if (aaa.Equals("0"))
-                s = aaa;
-
-            int fan = Convert.ToInt32(s);
-
-            s = (string)sharewarehkey.GetValue(m_temper);
-            int temper = Convert.ToInt32(s);
-            // This collection holds a single point, the latest reading.
-            if (cpufan_CurrentPoint.Count > 0)
-                cpufan_CurrentPoint.RemoveAt(0);
-
-            // Temperatures below 40 move a quarter of the way toward 40, for example 20 becomes
-            // 25. A fan speed of 0 is plotted at 5, so it does not sit on the bottom edge (Y 0).
-            cpufan_CurrentPoint.Add(new Point((temper<40)?(temper + ((40 - temper) * 0.25)): temper, fan == 0 ? 5 : (double)fan));
-
-            // Each 2-second tick moves older points one unit left, so the trail scrolls.
-            for (int i = 0; i < cpufan_data.Count; i++)
+            // Until the service has written its readings (no key, no value, or not a number yet),
+            // a tick changes nothing and the next one reads again.
+            try
             {
-                cpufan_data[i] = new Point(cpufan_data[i].X - 1, cpufan_data[i].Y);
+                string aaa = (string)sharewarehkey.GetValue(m_fanRegPath);
+                s = (string)sharewarehkey.GetValue(m_speed);
+                // A fan reading of "0" overrides the speed value, so the point is plotted as stopped.
+                if (aaa.Equals("0"))
+                    s = aaa;
+
+                int fan = Convert.ToInt32(s);
+
+                s = (string)sharewarehkey.GetValue(m_temper);
+                int temper = Convert.ToInt32(s);
+                // This collection holds a single point, the latest reading.
+                if (cpufan_CurrentPoint.Count > 0)
+                    cpufan_CurrentPoint.RemoveAt(0);
+
+                // Temperatures below 40 move a quarter of the way toward 40, for example 20 becomes
+                // 25. A fan speed of 0 is plotted at 5, so it does not sit on the bottom edge (Y 0).
+                cpufan_CurrentPoint.Add(new Point((temper<40)?(temper + ((40 - temper) * 0.25)): temper, fan == 0 ? 5 : (double)fan));
+
+                // Each 2-second tick moves older points one unit left, so the trail scrolls.
+                for (int i = 0; i < cpufan_data.Count; i++)
+                {
+                    cpufan_data[i] = new Point(cpufan_data[i].X - 1, cpufan_data[i].Y);
+                }
+
+                // Removal happens before the add, so the trail holds at most 61 points.
+                if (cpufan_data.Count > 60)
+                    cpufan_data.RemoveAt(0);
+
+                cpufan_data.Add(new Point((temper<40)?(temper + ((40 - temper) * 0.25)): temper, fan == 0 ? 5 : (double)fan));
+
+                s = (string)sharewarehkey.GetValue(m_fanRegPath);
+                m_value.Text = s + " (" + m_motherboard_variable.langCenterG.RPM + ")";
             }
-
-            // Removal happens before the add, so the trail holds at most 61 points.
-            if (cpufan_data.Count > 60)
-                cpufan_data.RemoveAt(0);
-
-            cpufan_data.Add(new Point((temper<40)?(temper + ((40 - temper) * 0.25)): temper, fan == 0 ? 5 : (double)fan));
-
-            s = (string)sharewarehkey.GetValue(m_fanRegPath);
-            m_value.Text = s + " (" + m_motherboard_variable.langCenterG.RPM + ")";
+            catch { }
+            finally
+            {
+                if (sharewarehkey != null)
+                    sharewarehkey.Close();
+            }
         }
 
         /// <summary>

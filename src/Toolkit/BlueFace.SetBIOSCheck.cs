@@ -8,6 +8,8 @@ using System.Windows.Media.Imaging;
 
 namespace ECO.Toolkit
 {
+    // The RestartCheck methods of MS7968 and MS7976, every board's SetBIOSCheck method, then the
+    // InitialItems methods of MS7888 and MS7915.
     public partial class BlueFace : UserControl
     {
         /// <summary>

@@ -7,6 +7,7 @@ using ECO.Function;
 
 namespace ECO.Toolkit
 {
+    // Control 13's handlers, then the UISet methods of MS7888 to MS7921.
     /// <summary>
     /// BlueFace.xaml 的互動邏輯
     /// </summary>

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 namespace ECO.Toolkit
 {
+    // The ELSet methods of MS7885_3 to MS7976 and the RestartCheck methods of MS7885 to MS7926.
     public partial class BlueFace : UserControl
     {
         #region MS7885

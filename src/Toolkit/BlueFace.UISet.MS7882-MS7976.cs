@@ -7,6 +7,7 @@ using System.Windows.Controls;
 
 namespace ECO.Toolkit
 {
+    // The UISet methods of MS7882 to MS7976, then the ELSet methods of MS7888 and MS7915.
     public partial class BlueFace : UserControl
     {
         //Motherboard: 7882 UI Set

@@ -13,7 +13,6 @@ using System.Windows.Interop;
 using System.Windows.Input;
 
 using System.Management;
-using ECO.Common;
 using System.Linq;
 using ECO.Toolkit;
 using ECO.Toolkit.MB;

@@ -1,4 +1,3 @@
-using ECO.Toolkit.Controls;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;

@@ -1,4 +1,3 @@
-using ECO.Toolkit.Lib;
 using System;
 using System.Windows;
 using System.Windows.Controls;

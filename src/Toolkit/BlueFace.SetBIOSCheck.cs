@@ -1,6 +1,3 @@
-using ECO.DB;
-using ECO.DB.Model;
-using ECO.DB.Platform;
 using System;
 using System.Windows;
 using System.Windows.Controls;

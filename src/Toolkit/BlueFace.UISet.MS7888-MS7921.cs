@@ -3,7 +3,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using ECO.Function;
 
 namespace ECO.Toolkit
 {

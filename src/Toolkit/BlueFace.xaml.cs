@@ -5,8 +5,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 
 // Internal namespace
-using ECO.Function;
-using ECO.Model;
 
 namespace ECO.Toolkit
 {

@@ -1,4 +1,3 @@
-using ECO.Common;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

@@ -63,7 +63,7 @@ namespace ECO
         public string OFF;
         public string Auto;
         public string Enabled;
-        public string Disanled;
+        public string Disabled;
         public string AutoFan;
 
         public string HyperThread;
@@ -149,7 +149,7 @@ namespace ECO
             this.OFF = "OFF";
             this.Auto = "Auto";
             this.Enabled = "Enabled";
-            this.Disanled = "Disanled";
+            this.Disabled = "Disanled";
             this.AutoFan = "AutoFan";
 
             this.HyperThread = "Hyper-threading";

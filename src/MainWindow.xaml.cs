@@ -394,8 +394,8 @@ namespace ECO
             System.Windows.Forms.MenuItem menuItem = new System.Windows.Forms.MenuItem("Exit");
             menuItem.Click += new EventHandler(exit_Click);
 
-            System.Windows.Forms.MenuItem[] childen = new System.Windows.Forms.MenuItem[] { menuItem };
-            notifyIcon.ContextMenu = new System.Windows.Forms.ContextMenu(childen);
+            System.Windows.Forms.MenuItem[] children = new System.Windows.Forms.MenuItem[] { menuItem };
+            notifyIcon.ContextMenu = new System.Windows.Forms.ContextMenu(children);
         }
 
         void exit_Click(object sender, EventArgs e)

@@ -97,7 +97,7 @@ namespace ECO.Toolkit
                 case "Active":
                     return new string[] { m_langCenterG.All, "1", "2", "3" };
                 case "CState":
-                    return new string[] { m_langCenterG.Auto, m_langCenterG.Enabled, m_langCenterG.Disanled };
+                    return new string[] { m_langCenterG.Auto, m_langCenterG.Enabled, m_langCenterG.Disabled };
                 case "Package":
                     return new string[] { m_langCenterG.Auto, "C0/C1", "C2", "C3", "C6", "C7" };
                 default:

@@ -32,7 +32,7 @@ namespace ECO.Toolkit
         /// iStage indexes ManualCircle4Stage. It starts at 3, the 25% stage of style 1, which
         /// matches the marker's initial place at the last point.
         /// </summary>
-        int iStartAngel = 0, iEndAngel = 360, iMiniNumber, iMaxNumber = 100, iDotCount, iStyle = 1, iStage = 3;
+        int iStartAngle = 0, iEndAngle = 360, iMiniNumber, iMaxNumber = 100, iDotCount, iStyle = 1, iStage = 3;
         double iCurrentValue;
         Label labelTemp;
         bool bFanMove, bSysFanMove, bCPUVolMove, bcpufan2;
@@ -58,8 +58,8 @@ namespace ECO.Toolkit
             switch (iStyle)
             {
                 case 1:
-                    iStartAngel = 120;
-                    iEndAngel = 230;
+                    iStartAngle = 120;
+                    iEndAngle = 230;
 
                     // sPath is joined with no separator, so it must begin and end with a path
                     // separator itself.
@@ -76,8 +76,8 @@ namespace ECO.Toolkit
                     break;
 
                 case 3:
-                    iStartAngel = 115;
-                    iEndAngel = 235;
+                    iStartAngle = 115;
+                    iEndAngle = 235;
                     Marker.Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("Pack://application:,,," + sPath + "Green\\HardwareMonitor\\Fan Control\\Manual\\Manual FanSB_default.png"));
 
                     Point center3 = new Point(92, 92);
@@ -215,7 +215,7 @@ namespace ECO.Toolkit
             switch (iStyle)
             {
                 case 1:
-                    for (angle = iStartAngel; angle <= iEndAngel; angle++)
+                    for (angle = iStartAngle; angle <= iEndAngle; angle++)
                     {
                         x = angle * (2.0 * Math.PI / 360);
                         double xPos = center.X + Math.Cos(x) * radius;
@@ -235,7 +235,7 @@ namespace ECO.Toolkit
                     ManualCircle4Stage[3] = (path.Count / 3) * 3 - 1;
                     break;
                 case 2:
-                    for (angle = iStartAngel; angle <= iEndAngel; angle++)
+                    for (angle = iStartAngle; angle <= iEndAngle; angle++)
                     {
                         x = angle * (2.0 * Math.PI / 360);
                         double xPos = center.X - Math.Sin(x) * radius;
@@ -246,7 +246,7 @@ namespace ECO.Toolkit
                     break;
 
                 case 3:
-                    for (angle = iStartAngel; angle <= iEndAngel; angle++)
+                    for (angle = iStartAngle; angle <= iEndAngle; angle++)
                     {
                         x = angle * (2.0 * Math.PI / 360);
                         double xPos = center.X + Math.Cos(x) * radius;
@@ -285,11 +285,11 @@ namespace ECO.Toolkit
                 b = "0";
 
             
-            float cc = float.Parse(a) - float.Parse(b);
+            float difference = float.Parse(a) - float.Parse(b);
             
             // The square root of the square is the absolute difference, e.g. "1.2" and "AUTO" give
             // about 1.2.
-            return Math.Sqrt(Math.Pow(cc, 2));
+            return Math.Sqrt(Math.Pow(difference, 2));
         }
         #endregion
 
@@ -339,12 +339,11 @@ namespace ECO.Toolkit
                 switch (iStyle)
                 {
                     case 1:
-                        double xd = iCurrentValue;
                         // The thresholds use integer division. With 111 points Count / 6 is 18, so
                         // indices up to 18 snap to 100%, 19 to 54 snap to 75%, 55 to 90 snap to
                         // 50% and those above 90 snap to 25%. Each band surrounds its own stage
                         // point, and a threshold index joins the stage nearer to it.
-                        if (xd <= allowedWheelMarkerPositions.Count / 6)
+                        if (iCurrentValue <= allowedWheelMarkerPositions.Count / 6)
                         {
                             
                             iStage = 0;
@@ -352,21 +351,21 @@ namespace ECO.Toolkit
                             labelTemp.Content = "100%";
                             UpdateUIRepresentation("100%");
                         }
-                        else if (xd > allowedWheelMarkerPositions.Count / 6 & xd <= allowedWheelMarkerPositions.Count / 6 * 3)
+                        else if (iCurrentValue > allowedWheelMarkerPositions.Count / 6 & iCurrentValue <= allowedWheelMarkerPositions.Count / 6 * 3)
                         {
                             iStage = 1;
                             SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[1]]);
                             labelTemp.Content = "75%";
                             UpdateUIRepresentation("75%");
                         }
-                        else if (xd > allowedWheelMarkerPositions.Count / 6 * 3 & xd <= allowedWheelMarkerPositions.Count / 6 * 5)
+                        else if (iCurrentValue > allowedWheelMarkerPositions.Count / 6 * 3 & iCurrentValue <= allowedWheelMarkerPositions.Count / 6 * 5)
                         {
                             iStage = 2;
                             SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[2]]);
                             labelTemp.Content = "50%";
                             UpdateUIRepresentation("50%");
                         }
-                        else if (xd > allowedWheelMarkerPositions.Count / 6 * 5)
+                        else if (iCurrentValue > allowedWheelMarkerPositions.Count / 6 * 5)
                         {
                             iStage = 3;
                             SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[3]]);
@@ -375,25 +374,24 @@ namespace ECO.Toolkit
                         }
                         break;
                     case 3:
-                        double x = iCurrentValue;
                         // With 121 points Count / 4 is 30, so indices below 30 snap to 100%, 30 to
                         // 89 snap to 75% and those from 90 snap to 50%; a threshold index joins the
                         // stage nearer to it.
-                        if (x < allowedWheelMarkerPositions.Count / 4)
+                        if (iCurrentValue < allowedWheelMarkerPositions.Count / 4)
                         {
                             iStage = 0;
                             SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[0]]);
                             labelTemp.Content = "100%";
                             UpdateUIRepresentation("100%");
                         }
-                        else if (x >= allowedWheelMarkerPositions.Count / 4 & x < allowedWheelMarkerPositions.Count / 4 * 3)
+                        else if (iCurrentValue >= allowedWheelMarkerPositions.Count / 4 & iCurrentValue < allowedWheelMarkerPositions.Count / 4 * 3)
                         {
                             iStage = 1;
                             SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[1]]);
                             labelTemp.Content = "75%";
                             UpdateUIRepresentation("75%");
                         }
-                        else if (x >= allowedWheelMarkerPositions.Count / 4 * 3)
+                        else if (iCurrentValue >= allowedWheelMarkerPositions.Count / 4 * 3)
                         {
                             iStage = 2;
                             SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[2]]);

@@ -35,13 +35,13 @@ namespace ECO.Toolkit
         bool bOS;
         string regPath;
 
-        public ManualFanControlMain(MOTHERBOARD_VARIABLE motherboard_variable, int fIn, string Tit)
+        public ManualFanControlMain(MOTHERBOARD_VARIABLE motherboard_variable, int fanIndex, string title)
         {
             InitializeComponent();
 
             m_motherboard_variable = motherboard_variable;
-            fIndex = fIn;
-            Title = Tit;
+            fIndex = fanIndex;
+            Title = title;
             // Case-sensitive substring test: only names containing "System" get the system-fan
             // images and the 50% starting step.
             if (m_motherboard_variable.Show_Name.IndexOf("System") >= 0)

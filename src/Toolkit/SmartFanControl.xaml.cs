@@ -395,7 +395,7 @@ namespace ECO.Toolkit
                     highlight_color = Color.FromArgb(255, 255, 255, 0); break;
             }
 
-            //Text Value for each Point Demension, use textTip to refer to this Element
+            //Text Value for each Point Dimension, use textTip to refer to this Element
             textTip.Margin = new Thickness(1);
 
             //For Tip Border
@@ -1411,11 +1411,11 @@ namespace ECO.Toolkit
             // steps. Example: 52 °C gives 125.6 °F.
             double fTemp = (iTemp) * 9.0 / 5.0 + 32;
 
-            int iPercenage = 100 - (int)(Canvas.GetTop(ellipse1) / 2.325);
+            int iPercentage = 100 - (int)(Canvas.GetTop(ellipse1) / 2.325);
 
             // Builds text like "57%  52°C/125.6°F". The Fahrenheit part uses double.ToString, so
             // its decimal separator follows the current culture.
-            String str = iPercenage + "%  " + ((int)iTemp).ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
+            String str = iPercentage + "%  " + iTemp.ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
             // CPU and SYS texts are both written for every point, each on its own scale.
             // ShowValueTip picks one of them by sTag.
             SetValue(MoveCPUPointMinPropertyKey, str);
@@ -1424,9 +1424,9 @@ namespace ECO.Toolkit
             iTemp = (int)(Canvas.GetLeft(ellipse1) / 4.8 + 40);
             fTemp = (iTemp) * 9.0 / 5.0 + 32;
 
-            iPercenage = 100 - (int)(Canvas.GetTop(ellipse1) / 3.2);
+            iPercentage = 100 - (int)(Canvas.GetTop(ellipse1) / 3.2);
 
-            str = iPercenage + "%  " + ((int)iTemp).ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
+            str = iPercentage + "%  " + iTemp.ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
             SetValue(MoveSYSPointMinPropertyKey, str);
             #endregion
 
@@ -1435,53 +1435,53 @@ namespace ECO.Toolkit
             iTemp = (int)(Canvas.GetLeft(ellipse2) / 7.8 + 40);
             fTemp = (iTemp) * 9.0 / 5.0 + 32;
 
-            iPercenage = 100 - (int)(Canvas.GetTop(ellipse2) / 2.325);
+            iPercentage = 100 - (int)(Canvas.GetTop(ellipse2) / 2.325);
 
-            str = iPercenage + "%  " + ((int)iTemp).ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
+            str = iPercentage + "%  " + iTemp.ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
             SetValue(MoveCPUPointMin_2PropertyKey, str);
 
 
             iTemp = (int)(Canvas.GetLeft(ellipse2) / 4.8 + 40);
             fTemp = (iTemp) * 9.0 / 5.0 + 32;
 
-            iPercenage = 100 - (int)(Canvas.GetTop(ellipse2) / 3.2);
+            iPercentage = 100 - (int)(Canvas.GetTop(ellipse2) / 3.2);
 
-            str = iPercenage + "%  " + ((int)iTemp).ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
+            str = iPercentage + "%  " + iTemp.ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
             SetValue(MoveSYSPointMin_2PropertyKey, str);
 
 
             //MAX_2-POINT
             iTemp = (int)(Canvas.GetLeft(ellipse3) / 7.8 + 40);
-            iPercenage = 100 - (int)(Canvas.GetTop(ellipse3) / 2.325);
+            iPercentage = 100 - (int)(Canvas.GetTop(ellipse3) / 2.325);
 
             fTemp = (iTemp) * 9.0 / 5.0 + 32;
-            str = iPercenage + "%  " + ((int)iTemp).ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
+            str = iPercentage + "%  " + iTemp.ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
             SetValue(MoveCPUPointMax_2PropertyKey, str);
 
 
             iTemp = (int)(Canvas.GetLeft(ellipse3) / 4.8 + 40);
-            iPercenage = 100 - (int)(Canvas.GetTop(ellipse3) / 3.2);
+            iPercentage = 100 - (int)(Canvas.GetTop(ellipse3) / 3.2);
 
             fTemp = (iTemp) * 9.0 / 5.0 + 32;
-            str = iPercenage + "%  " + ((int)iTemp).ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
+            str = iPercentage + "%  " + iTemp.ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
             SetValue(MoveSYSPointMax_2PropertyKey, str);
             #endregion
 
             #region MAX-POINT
             //MAX-POINT
             iTemp = (int)(Canvas.GetLeft(ellipse4) / 7.8 + 40);
-            iPercenage = 100 - (int)(Canvas.GetTop(ellipse4) / 2.325);
+            iPercentage = 100 - (int)(Canvas.GetTop(ellipse4) / 2.325);
 
             fTemp = (iTemp) * 9.0 / 5.0 + 32;
-            str = iPercenage + "%  " + ((int)iTemp).ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
+            str = iPercentage + "%  " + iTemp.ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
             SetValue(MoveCPUPointMaxPropertyKey, str);
 
 
             iTemp = (int)(Canvas.GetLeft(ellipse4) / 4.8 + 40);
-            iPercenage = 100 - (int)(Canvas.GetTop(ellipse4) / 3.2);
+            iPercentage = 100 - (int)(Canvas.GetTop(ellipse4) / 3.2);
 
             fTemp = (iTemp) * 9.0 / 5.0 + 32;
-            str = iPercenage + "%  " + ((int)iTemp).ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
+            str = iPercentage + "%  " + iTemp.ToString() + ch + "C/" + fTemp.ToString() + ch + "F";
             SetValue(MoveSYSPointMaxPropertyKey, str);
             #endregion
 

@@ -50,12 +50,12 @@ namespace ECO.Toolkit
 
         public static readonly DependencyProperty ModeChangeProperty = ModeChangePropertyKey.DependencyProperty;
 
-        public SmartFanControlMain(MOTHERBOARD_VARIABLE motherboard_variable, int fIn, string Tit)
+        public SmartFanControlMain(MOTHERBOARD_VARIABLE motherboard_variable, int fanIndex, string title)
         {
             InitializeComponent();
             m_motherboard_variable = motherboard_variable;
-            fIndex = fIn;
-            Title = Tit;
+            fIndex = fanIndex;
+            Title = title;
 
             m_listCommand = new List<ServiceCommand>();
             m_listCommand.Add(ServiceCommand.WM_SET_SF1);
@@ -83,7 +83,7 @@ namespace ECO.Toolkit
 
             //remove default mousenavigator
             smart_chart.Children.Remove(smart_chart.MouseNavigation);
-            //remove  contectMenu
+            //remove default context menu
             smart_chart.DefaultContextMenu.Remove();
 
             // Fixed view of X 24.5 to 90 (24.5 + 65.5) and Y 0 to 110. AutoFitToView is off, so
@@ -327,22 +327,22 @@ namespace ECO.Toolkit
 
         public void UpdateInfo()
         {
-            RegistryKey sharewarehkey = Registry.LocalMachine.OpenSubKey(regPath);
+            RegistryKey reg = Registry.LocalMachine.OpenSubKey(regPath);
             string s;
 
             // Until the service has written its readings (no key, no value, or not a number yet),
             // a tick changes nothing and the next one reads again.
             try
             {
-                string aaa = (string)sharewarehkey.GetValue(m_fanRegPath);
-                s = (string)sharewarehkey.GetValue(m_speed);
+                string rpm = (string)reg.GetValue(m_fanRegPath);
+                s = (string)reg.GetValue(m_speed);
                 // A fan reading of "0" overrides the speed value, so the point is plotted as stopped.
-                if (aaa.Equals("0"))
-                    s = aaa;
+                if (rpm.Equals("0"))
+                    s = rpm;
 
                 int fan = Convert.ToInt32(s);
 
-                s = (string)sharewarehkey.GetValue(m_temper);
+                s = (string)reg.GetValue(m_temper);
                 int temper = Convert.ToInt32(s);
                 // This collection holds a single point, the latest reading.
                 if (cpufan_CurrentPoint.Count > 0)
@@ -350,7 +350,7 @@ namespace ECO.Toolkit
 
                 // Temperatures below 40 move a quarter of the way toward 40, for example 20 becomes
                 // 25. A fan speed of 0 is plotted at 5, so it does not sit on the bottom edge (Y 0).
-                cpufan_CurrentPoint.Add(new Point((temper<40)?(temper + ((40 - temper) * 0.25)): temper, fan == 0 ? 5 : (double)fan));
+                cpufan_CurrentPoint.Add(new Point((temper<40)?(temper + ((40 - temper) * 0.25)): temper, fan == 0 ? 5 : fan));
 
                 // Each 2-second tick moves older points one unit left, so the trail scrolls.
                 for (int i = 0; i < cpufan_data.Count; i++)
@@ -362,16 +362,16 @@ namespace ECO.Toolkit
                 if (cpufan_data.Count > 60)
                     cpufan_data.RemoveAt(0);
 
-                cpufan_data.Add(new Point((temper<40)?(temper + ((40 - temper) * 0.25)): temper, fan == 0 ? 5 : (double)fan));
+                cpufan_data.Add(new Point((temper<40)?(temper + ((40 - temper) * 0.25)): temper, fan == 0 ? 5 : fan));
 
-                s = (string)sharewarehkey.GetValue(m_fanRegPath);
+                s = (string)reg.GetValue(m_fanRegPath);
                 m_value.Text = s + " (" + m_motherboard_variable.langCenterG.RPM + ")";
             }
             catch { }
             finally
             {
-                if (sharewarehkey != null)
-                    sharewarehkey.Close();
+                if (reg != null)
+                    reg.Close();
             }
         }
 

@@ -27,15 +27,15 @@ namespace ECO
         /// <summary>
         /// Default and SetValue start empty, and Max and Min start at -1 until a range is assigned.
         /// </summary>
-        public PMControl(string til, ControlType typ, string tName)
+        public PMControl(string title, ControlType type, string tagName)
         {
-            Title = til;
-            Type = typ;
+            Title = title;
+            Type = type;
             Default = "";
             SetValue = "";
             Max = -1;
             Min = -1;
-            TagName = tName;
+            TagName = tagName;
         }
     }
 }

@@ -46,8 +46,8 @@ namespace ECO
 
                 // Only the bytes read are decoded as UTF-16, so at most 127 characters arrive
                 // intact.
-                string handle = Encoding.Unicode.GetString(buffer, 0, count);
-                PipeMessage(handle);
+                string message = Encoding.Unicode.GetString(buffer, 0, count);
+                PipeMessage(message);
 
                 // The limit is one instance, so this server must be closed before a new one with
                 // the same name can be created.

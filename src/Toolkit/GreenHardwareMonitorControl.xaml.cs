@@ -51,19 +51,19 @@ namespace ECO.Toolkit
         {
             for (int i = 0; i < m_listFan.Count; i++)
             {
-                FanCombineData tempF = new FanCombineData(motherboard_variable, m_listFan[i].itemName, m_listFan[i].tagName);
-                tempF.m_fan.MouseLeftButtonDown += Fan_MouseLeftButtonDown;
+                FanCombineData fanPair = new FanCombineData(motherboard_variable, m_listFan[i].itemName, m_listFan[i].tagName);
+                fanPair.m_fan.MouseLeftButtonDown += Fan_MouseLeftButtonDown;
                 // A non-null callback that returns nothing, so panel notifications go no further
                 // than this pair.
-                tempF.CustomDataContextCallback = () => { return null; };
-                Canvas.SetLeft(tempF.m_fan, 645);
-                Canvas.SetTop(tempF.m_fan, 71 + i * 49);
-                this.Canvas_Main.Children.Add(tempF.m_fan);
-                Canvas.SetLeft(tempF.m_fanControl, 100);
-                Canvas.SetTop(tempF.m_fanControl, 25);
-                this.Canvas_Main.Children.Add(tempF.m_fanControl);
-                tempF.m_fanControl.Visibility = System.Windows.Visibility.Hidden;
-                m_listComFan.Add(tempF);
+                fanPair.CustomDataContextCallback = () => { return null; };
+                Canvas.SetLeft(fanPair.m_fan, 645);
+                Canvas.SetTop(fanPair.m_fan, 71 + i * 49);
+                this.Canvas_Main.Children.Add(fanPair.m_fan);
+                Canvas.SetLeft(fanPair.m_fanControl, 100);
+                Canvas.SetTop(fanPair.m_fanControl, 25);
+                this.Canvas_Main.Children.Add(fanPair.m_fanControl);
+                fanPair.m_fanControl.Visibility = System.Windows.Visibility.Hidden;
+                m_listComFan.Add(fanPair);
             }
             m_listComFan[0].m_fan.SetStatus(true);
             m_listComFan[0].m_fanControl.Visibility = System.Windows.Visibility.Visible;
@@ -245,11 +245,11 @@ namespace ECO.Toolkit
         private static readonly DependencyPropertyKey ModeChangePropertyKey = DependencyProperty.RegisterReadOnly("ModeChange3", typeof(string), typeof(GreenCutPowerControl), new PropertyMetadata(""));
         public static readonly DependencyProperty ModeChangeProperty = ModeChangePropertyKey.DependencyProperty;
 
-        public FanCombineData(MOTHERBOARD_VARIABLE mv, string text, string name)
+        public FanCombineData(MOTHERBOARD_VARIABLE motherboard_variable, string text, string name)
         {
             m_fan = new FanCKB(text);
             m_fan.Name = name;
-            m_fanControl = new GreenHMFanControl(mv, text, name);
+            m_fanControl = new GreenHMFanControl(motherboard_variable, text, name);
             m_fanControl.CustomDataContextCallback = () =>
             {
                 this.ModeSelectChange("none");

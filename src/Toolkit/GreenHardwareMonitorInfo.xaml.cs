@@ -41,63 +41,63 @@ namespace ECO.Toolkit
             // A prefix built once from a single code-page 1252 byte plus three spaces, shared by
             // every label.
             byte[] bytes = new byte[] { 0x95 };
-            string tempStr = Encoding.GetEncoding(1252).GetString(bytes);
-            tempStr += "   ";
+            string prefix = Encoding.GetEncoding(1252).GetString(bytes);
+            prefix += "   ";
             for (int i = 0; i < m_vlist.Count; i++)
             {
-                TextBlock t2 = new TextBlock();
-                t2.Text = tempStr + m_vlist[i].itemName;
-                t2.Foreground = System.Windows.Media.Brushes.White;
-                TextBlock t3 = new TextBlock();
-                t3.Foreground = System.Windows.Media.Brushes.White;
-                t3.Text = "";
-                t3.Name = m_vlist[i].tagName;
-                RegisterName(t3.Name, t3);
-                Canvas.SetLeft(t2, 160);
+                TextBlock label = new TextBlock();
+                label.Text = prefix + m_vlist[i].itemName;
+                label.Foreground = System.Windows.Media.Brushes.White;
+                TextBlock valueBlock = new TextBlock();
+                valueBlock.Foreground = System.Windows.Media.Brushes.White;
+                valueBlock.Text = "";
+                valueBlock.Name = m_vlist[i].tagName;
+                RegisterName(valueBlock.Name, valueBlock);
+                Canvas.SetLeft(label, 160);
                 // Rows are 18 px apart: the third voltage is at 19 + 18 * 2 = 55.
-                Canvas.SetTop(t2, 19 + 18 * i);
-                Canvas.SetLeft(t3, 327);
-                Canvas.SetTop(t3, 19 + 18 * i);
-                Canvas_Main.Children.Add(t2);
-                Canvas_Main.Children.Add(t3);
+                Canvas.SetTop(label, 19 + 18 * i);
+                Canvas.SetLeft(valueBlock, 327);
+                Canvas.SetTop(valueBlock, 19 + 18 * i);
+                Canvas_Main.Children.Add(label);
+                Canvas_Main.Children.Add(valueBlock);
             }
 
             for (int i = 0; i < m_tlist.Count; i++)
             {
-                TextBlock t2 = new TextBlock();
-                t2.Text = tempStr + m_tlist[i].itemName;
-                t2.Foreground = System.Windows.Media.Brushes.White;
-                TextBlock t3 = new TextBlock();
-                t3.Foreground = System.Windows.Media.Brushes.White;
-                t3.Text = "";
-                t3.Name = m_tlist[i].tagName;
-                RegisterName(t3.Name, t3);
-                Canvas.SetLeft(t2, 526);
-                Canvas.SetTop(t2, 19 + 18 * i);
-                Canvas.SetLeft(t3, 641);
-                Canvas.SetTop(t3, 19 + 18 * i);
-                Canvas_Main.Children.Add(t2);
-                Canvas_Main.Children.Add(t3);
+                TextBlock label = new TextBlock();
+                label.Text = prefix + m_tlist[i].itemName;
+                label.Foreground = System.Windows.Media.Brushes.White;
+                TextBlock valueBlock = new TextBlock();
+                valueBlock.Foreground = System.Windows.Media.Brushes.White;
+                valueBlock.Text = "";
+                valueBlock.Name = m_tlist[i].tagName;
+                RegisterName(valueBlock.Name, valueBlock);
+                Canvas.SetLeft(label, 526);
+                Canvas.SetTop(label, 19 + 18 * i);
+                Canvas.SetLeft(valueBlock, 641);
+                Canvas.SetTop(valueBlock, 19 + 18 * i);
+                Canvas_Main.Children.Add(label);
+                Canvas_Main.Children.Add(valueBlock);
             }
 
             for (int i = 0; i < m_rlist.Count; i++)
             {
-                TextBlock t2 = new TextBlock();
-                t2.Text = tempStr + m_rlist[i].itemName;
-                t2.Foreground = System.Windows.Media.Brushes.White;
-                TextBlock t3 = new TextBlock();
-                t3.Foreground = System.Windows.Media.Brushes.White;
-                t3.Text = "";
-                t3.Name = m_rlist[i].tagName;
-                RegisterName(t3.Name, t3);
-                Canvas.SetLeft(t2, 526);
+                TextBlock label = new TextBlock();
+                label.Text = prefix + m_rlist[i].itemName;
+                label.Foreground = System.Windows.Media.Brushes.White;
+                TextBlock valueBlock = new TextBlock();
+                valueBlock.Foreground = System.Windows.Media.Brushes.White;
+                valueBlock.Text = "";
+                valueBlock.Name = m_rlist[i].tagName;
+                RegisterName(valueBlock.Name, valueBlock);
+                Canvas.SetLeft(label, 526);
                 // Fans share the temperature columns but start at y 88, below the temperature
                 // rows.
-                Canvas.SetTop(t2, 88 + 18 * i);
-                Canvas.SetLeft(t3, 641);
-                Canvas.SetTop(t3, 88 + 18 * i);
-                Canvas_Main.Children.Add(t2);
-                Canvas_Main.Children.Add(t3);
+                Canvas.SetTop(label, 88 + 18 * i);
+                Canvas.SetLeft(valueBlock, 641);
+                Canvas.SetTop(valueBlock, 88 + 18 * i);
+                Canvas_Main.Children.Add(label);
+                Canvas_Main.Children.Add(valueBlock);
             }
             SetThreadStatus(true);
         }
@@ -139,8 +139,8 @@ namespace ECO.Toolkit
         /// </summary>
         public void UpdateInfo()
         {
-            TextBlock t1;
-            string voltage;
+            TextBlock valueBlock;
+            string reading;
             RegistryKey reg = Registry.LocalMachine.OpenSubKey(regPath);
 
             // Until the service has written its readings (no key, or a temperature that is not a
@@ -149,27 +149,27 @@ namespace ECO.Toolkit
             {
                 for (int i = 0; i < m_vlist.Count; i++)
                 {
-                    t1 = this.FindName(m_vlist[i].tagName) as TextBlock;
-                    voltage = (string)reg.GetValue(m_vlist[i].tagName);
-                    t1.Text = voltage;
-                    t1.Text = t1.Text + "V";
+                    valueBlock = this.FindName(m_vlist[i].tagName) as TextBlock;
+                    reading = (string)reg.GetValue(m_vlist[i].tagName);
+                    valueBlock.Text = reading;
+                    valueBlock.Text = valueBlock.Text + "V";
                 }
                 for (int i = 0; i < m_tlist.Count; i++)
                 {
-                    t1 = this.FindName(m_tlist[i].tagName) as TextBlock;
-                    voltage = (string)reg.GetValue(m_tlist[i].tagName);
-                    t1.Text = voltage + "℃" + "/";
+                    valueBlock = this.FindName(m_tlist[i].tagName) as TextBlock;
+                    reading = (string)reg.GetValue(m_tlist[i].tagName);
+                    valueBlock.Text = reading + "℃" + "/";
                     // Integer arithmetic truncates: 21 gives 189 / 5 = 37, plus 32 = 69 °F. A missing
                     // value converts to 0 and shows 32 °F.
-                    voltage = (Convert.ToInt32(voltage) * 9 / 5 + 32).ToString();
-                    t1.Text = t1.Text + voltage + "℉";
+                    reading = (Convert.ToInt32(reading) * 9 / 5 + 32).ToString();
+                    valueBlock.Text = valueBlock.Text + reading + "℉";
                 }
                 for (int i = 0; i < m_rlist.Count; i++)
                 {
-                    t1 = this.FindName(m_rlist[i].tagName) as TextBlock;
-                    voltage = (string)reg.GetValue(m_rlist[i].tagName);
-                    t1.Text = voltage;
-                    t1.Text += m_langCenterG.RPM;
+                    valueBlock = this.FindName(m_rlist[i].tagName) as TextBlock;
+                    reading = (string)reg.GetValue(m_rlist[i].tagName);
+                    valueBlock.Text = reading;
+                    valueBlock.Text += m_langCenterG.RPM;
                 }
             }
             catch { }

@@ -89,8 +89,6 @@ namespace ECO
                 Environment.Exit(0);
             }
 
-            LanguageCenter langInit = new LanguageCenter();
-
             inip = new IniProcessor();
 
             // This must run before the revision suffix below, because it fills m_MB, m_PCB and

@@ -14,22 +14,16 @@ namespace ECO.Toolkit
         {
             InitializeComponent();
 
-            String sOS = langCenterG.OperatingSystem;
-            String sModel = langCenterG.MotherboardModel;
-            String sBIOS = langCenterG.MotherboardBIOS;
-            String sVGA = langCenterG.GraphicsCardModel;
-
             // Each line is a label, a full-width-spaced slash, then the value.
-            String info = sOS + "　/　" + m_OS +
-                "\n" + sModel + "　/　" + m_Market +
-                "\n" + sBIOS + "　/　" + m_MBV +
-                "\n" + sVGA + "　/　" + m_VGA;
+            String info = langCenterG.OperatingSystem + "　/　" + m_OS +
+                "\n" + langCenterG.MotherboardModel + "　/　" + m_Market +
+                "\n" + langCenterG.MotherboardBIOS + "　/　" + m_MBV +
+                "\n" + langCenterG.GraphicsCardModel + "　/　" + m_VGA;
             // The graphics BIOS line is added only when the version is known. A null m_VGAV throws
             // here.
             if (!m_VGAV.Equals("UNKNOWN"))
             {
-                String sVGABIOS = langCenterG.GraphicsCardBIOS;
-                info += "\n" + sVGABIOS + "　/　" + m_VGAV;
+                info += "\n" + langCenterG.GraphicsCardBIOS + "　/　" + m_VGAV;
             }
 
             // Clearing first leaves the box with exactly one paragraph.

@@ -209,20 +209,19 @@ namespace ECO.Toolkit
         {
             List<Point> path = new List<Point>();
             double angle;
-            double x;
-            double y;
+            double radians;
 
             switch (iStyle)
             {
                 case 1:
                     for (angle = iStartAngle; angle <= iEndAngle; angle++)
                     {
-                        x = angle * (2.0 * Math.PI / 360);
-                        double xPos = center.X + Math.Cos(x) * radius;
+                        radians = angle * (2.0 * Math.PI / 360);
+                        double xPos = center.X + Math.Cos(radians) * radius;
                         // Screen y grows downward, so subtracting the sine makes angles run
                         // counterclockwise on screen. With center (92, 92) and radius 72, 120 to
                         // 230 degrees runs down the left side, from about (56, 30) to (46, 147).
-                        double yPos = center.Y - Math.Sin(x) * radius;
+                        double yPos = center.Y - Math.Sin(radians) * radius;
                         path.Add(new Point(xPos, yPos));
                     }
 
@@ -237,9 +236,9 @@ namespace ECO.Toolkit
                 case 2:
                     for (angle = iStartAngle; angle <= iEndAngle; angle++)
                     {
-                        x = angle * (2.0 * Math.PI / 360);
-                        double xPos = center.X - Math.Sin(x) * radius;
-                        double yPos = center.Y + Math.Cos(x) * radius;
+                        radians = angle * (2.0 * Math.PI / 360);
+                        double xPos = center.X - Math.Sin(radians) * radius;
+                        double yPos = center.Y + Math.Cos(radians) * radius;
                         path.Add(new Point(xPos, yPos));
                     }
 
@@ -248,9 +247,9 @@ namespace ECO.Toolkit
                 case 3:
                     for (angle = iStartAngle; angle <= iEndAngle; angle++)
                     {
-                        x = angle * (2.0 * Math.PI / 360);
-                        double xPos = center.X + Math.Cos(x) * radius;
-                        double yPos = center.Y - Math.Sin(x) * radius;
+                        radians = angle * (2.0 * Math.PI / 360);
+                        double xPos = center.X + Math.Cos(radians) * radius;
+                        double yPos = center.Y - Math.Sin(radians) * radius;
 
                         path.Add(new Point(xPos, yPos));
                     }

@@ -411,12 +411,12 @@ namespace ECO.Toolkit
             isDraggingMarker = false;
             Point mousePosition = e.GetPosition(this);
             var closest = allowedWheelMarkerPositions.OrderBy(p => GetDistance(mousePosition, p)).First();
-            int x = allowedWheelMarkerPositions.IndexOf(closest);
+            int index = allowedWheelMarkerPositions.IndexOf(closest);
             switch (iStyle)
             {
                 case 1:
                     // Same bands as MouseLeave: a threshold index joins the stage nearer to it.
-                    if (x <= allowedWheelMarkerPositions.Count / 6)
+                    if (index <= allowedWheelMarkerPositions.Count / 6)
                     {
                         iStage = 0;
                         SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[0]]);
@@ -424,7 +424,7 @@ namespace ECO.Toolkit
                         UpdateUIRepresentation("100%");
                         bFanMove = true;
                     }
-                    else if (x > allowedWheelMarkerPositions.Count / 6 & x <= allowedWheelMarkerPositions.Count / 6 * 3)
+                    else if (index > allowedWheelMarkerPositions.Count / 6 & index <= allowedWheelMarkerPositions.Count / 6 * 3)
                     {
                         
                         iStage = 1;
@@ -433,7 +433,7 @@ namespace ECO.Toolkit
                         UpdateUIRepresentation("75%");
                         bFanMove = true;
                     }
-                    else if (x > allowedWheelMarkerPositions.Count / 6 * 3 & x <= allowedWheelMarkerPositions.Count / 6 * 5)
+                    else if (index > allowedWheelMarkerPositions.Count / 6 * 3 & index <= allowedWheelMarkerPositions.Count / 6 * 5)
                     {
                         iStage = 2;
                         SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[2]]);
@@ -441,7 +441,7 @@ namespace ECO.Toolkit
                         UpdateUIRepresentation("50%");
                         bFanMove = true;
                     }
-                    else if (x > allowedWheelMarkerPositions.Count / 6 * 5)
+                    else if (index > allowedWheelMarkerPositions.Count / 6 * 5)
                     {
                         iStage = 3;
                         SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[3]]);
@@ -453,9 +453,9 @@ namespace ECO.Toolkit
                 case 2:
                     break;
                 case 3:
-                    int xx = allowedWheelMarkerPositions.Count / 4; 
+                    int quarter = allowedWheelMarkerPositions.Count / 4; 
 
-                    if (x < xx)
+                    if (index < quarter)
                     {
                         iStage = 0;
                         SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[0]]);
@@ -463,7 +463,7 @@ namespace ECO.Toolkit
                         UpdateUIRepresentation("100%");
                         bSysFanMove = true;
                     }
-                    else if (x >= xx & x < xx * 3)
+                    else if (index >= quarter & index < quarter * 3)
                     {
                         iStage = 1;
                         SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[1]]);
@@ -471,7 +471,7 @@ namespace ECO.Toolkit
                         UpdateUIRepresentation("75%");
                         bSysFanMove = true;
                     }
-                    else if (x >= xx * 3)
+                    else if (index >= quarter * 3)
                     {
                         iStage = 2;
                         SetMarkerPosition(allowedWheelMarkerPositions[ManualCircle4Stage[2]]);

@@ -1046,9 +1046,9 @@ namespace ECO.Toolkit
         /// centre.
         /// </summary>
         public void SetPositionForMinValue(int iDegree,
-            int iPercentage, string s, bool load = false, bool loadend = false)
+            int iPercentage, string tag, bool load = false, bool loadend = false)
         {
-            if (s == "CPU")
+            if (tag == "CPU")
             {
 
                 // CPU scale: 7.8 px per °C starting from 40 °C at the left edge, and 2.325 px per
@@ -1058,7 +1058,7 @@ namespace ECO.Toolkit
                 Canvas.SetLeft(ellipse1, (iDegree - 40) * 7.8);
                 Canvas.SetTop(ellipse1, (((iPercentage - 100)) * -2.325));
             }
-            else if (s == "SYS")
+            else if (tag == "SYS")
             {
 
                 // SYS scale: 4.8 px per °C and 3.2 px per percent. Example: 60 °C and 50 % give
@@ -1085,7 +1085,7 @@ namespace ECO.Toolkit
         }
 
         public void SetPositionForMin_2Value(int iDegree,
-            int iPercentage, string s, bool load = false, bool loadend = false)
+            int iPercentage, string tag, bool load = false, bool loadend = false)
         {
             // In two-point mode there is no ellipse2 on the canvas. The method returns before
             // touching the load flags, so they keep the values from the previous call.
@@ -1093,12 +1093,12 @@ namespace ECO.Toolkit
             {
                 return;
             }
-            if (s == "CPU")
+            if (tag == "CPU")
             {
                 Canvas.SetLeft(ellipse2, (iDegree - 40) * 7.8);
                 Canvas.SetTop(ellipse2, (((iPercentage - 100)) * -2.325));
             }
-            else if (s == "SYS")
+            else if (tag == "SYS")
             {
                 Canvas.SetLeft(ellipse2, (iDegree - 40) * 4.8);
                 Canvas.SetTop(ellipse2, (((iPercentage - 100)) * -3.2));
@@ -1120,14 +1120,14 @@ namespace ECO.Toolkit
         /// line it ends depends on the point count.
         /// </summary>
         public void SetPositionForMaxValue(int iDegree,
-            int iPercentage, string s, bool load = false, bool loadend = false)
+            int iPercentage, string tag, bool load = false, bool loadend = false)
         {
-            if (s == "CPU")
+            if (tag == "CPU")
             {
                 Canvas.SetLeft(ellipse4, (iDegree - 40) * 7.8);
                 Canvas.SetTop(ellipse4, (((iPercentage - 100)) * -2.325));
             }
-            else if (s == "SYS")
+            else if (tag == "SYS")
             {
                 Canvas.SetLeft(ellipse4, (iDegree - 40) * 4.8);
                 Canvas.SetTop(ellipse4, (((iPercentage - 100)) * -3.2));
@@ -1157,18 +1157,18 @@ namespace ECO.Toolkit
         }
 
         public void SetPositionForMax_2Value(int iDegree,
-            int iPercentage, string s, bool load = false, bool loadend = false)
+            int iPercentage, string tag, bool load = false, bool loadend = false)
         {
             if (bSmartFanControl_4_Points == false)
             {
                 return;
             }
-            if (s == "CPU")
+            if (tag == "CPU")
             {
                 Canvas.SetLeft(ellipse3, (iDegree - 40) * 7.8);
                 Canvas.SetTop(ellipse3, (((iPercentage - 100)) * -2.325));
             }
-            else if (s == "SYS")
+            else if (tag == "SYS")
             {
                 Canvas.SetLeft(ellipse3, (iDegree - 40) * 4.8);
                 Canvas.SetTop(ellipse3, (((iPercentage - 100)) * -3.2));

@@ -44,7 +44,7 @@ namespace ECO.Toolkit {
             _contentLoaded = true;
             System.Uri resourceLocater = new System.Uri("/ECO Center Pro;component/toolkit/bottominfo.xaml", System.UriKind.Relative);
 
-#line 1 "..\..\..\Toolkit_Page\BottomInfo.xaml"
+#line 1 "..\..\..\Toolkit\BottomInfo.xaml"
             System.Windows.Application.LoadComponent(this, resourceLocater);
 
 #line default
